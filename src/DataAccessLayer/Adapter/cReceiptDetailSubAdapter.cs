@@ -1,0 +1,113 @@
+using System;
+using System.Collections.ObjectModel;
+using PioLibraryCore;
+using PioLibraryCore.DataAccessLayer;
+using vPOSCoreDataAccess.ObjectLayer.Schema;
+using vPOSCoreDataAccess.ObjectLayer.Custom;
+using vPOSCoreDataAccess.DataAccessLayer.Custom;
+using vPOSCoreDataAccess.DataAccessLayer.Schema;
+
+namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
+{
+    /// <summary>
+    /// Keeps no state; each method opens and disposes its own cReceiptDetailSubDataAccess, so one
+    /// instance can serve any number of calls.
+    /// </summary>
+    internal class cReceiptDetailSubAdapter : IDisposable
+    {
+
+        public void Dispose()
+        {
+        }
+
+
+        /// <summary>
+        /// The type parameter shadows the cReceiptDetailSub name in this method, so any
+        /// IcReceiptDetailSub type with a parameterless constructor can be stored.
+        /// </summary>
+        internal bool Insert<cReceiptDetailSub>(cReceiptDetailSub obj, IDataBase DBBase)
+            where cReceiptDetailSub : IcReceiptDetailSub, new()
+        {
+            bool f = false;
+
+            using (cReceiptDetailSubDataAccess<cReceiptDetailSub> o = new cReceiptDetailSubDataAccess<cReceiptDetailSub>())
+            {
+                // The flag returned is the one from InserObject, unchanged.
+                f = o.InserObject(obj, DBBase);
+            }
+
+
+            return f;
+        }
+
+
+        /// <summary>
+        /// レシート明細更新
+        /// </summary>
+        internal bool Update<cReceiptDetailSub>(cReceiptDetailSub obj, IDataBase DBBase)
+            where cReceiptDetailSub : IcReceiptDetailSub,new()
+        {
+            bool f = false;
+
+            using (cReceiptDetailSubDataAccess<cReceiptDetailSub> o = new cReceiptDetailSubDataAccess<cReceiptDetailSub>())
+            {
+                f = o.UpdateObject(obj, DBBase);
+            }
+
+
+            return f;
+        }
+
+
+        internal bool Delete(TStint<cReceiptDetailSubField> Stint, IDataBase DBBase)
+        {
+            bool f = false;
+
+            // Only the condition set matters for a delete, so TcReceiptDetailSub is used as the
+            // row type no matter which type the caller works with.
+            using (cReceiptDetailSubDataAccess<TcReceiptDetailSub> o = new cReceiptDetailSubDataAccess<TcReceiptDetailSub>())
+            {
+                f = o.DeleteObject(Stint, DBBase);
+            }
+
+
+            return f;
+        }
+
+
+        internal cReceiptDetailSub GetcReceiptDetailSub<cReceiptDetailSub>(TStint<cReceiptDetailSubField> Stint, IDataBase DBBase)
+            where cReceiptDetailSub : IcReceiptDetailSub, new()
+        {
+            // Left as default, null for reference types, unless GetObject assigns it.
+            cReceiptDetailSub f = default(cReceiptDetailSub);
+
+            using (cReceiptDetailSubDataAccess<cReceiptDetailSub> o = new cReceiptDetailSubDataAccess<cReceiptDetailSub>())
+            {
+                f = o.GetObject(Stint, DBBase);
+            }
+
+
+            return f;
+        }
+
+
+        internal Collection<cReceiptDetailSub> GetcReceiptDetailSubs<cReceiptDetailSub>(IDataBase DBBase)
+            where cReceiptDetailSub : IcReceiptDetailSub, new()
+        {
+            Collection<cReceiptDetailSub> f = null;
+
+            using (cReceiptDetailSubDataAccess<cReceiptDetailSub> o = new cReceiptDetailSubDataAccess<cReceiptDetailSub>())
+            {
+                // An empty condition set is sent, so this method never filters rows itself, not
+                // even by receipt detail.
+                TStint<cReceiptDetailSubField> Stint = new TStint<cReceiptDetailSubField>();
+                f = o.GetObjects(Stint, DBBase);
+            }
+
+
+            return f;
+        }
+        
+
+    }
+}

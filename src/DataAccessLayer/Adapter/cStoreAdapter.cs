@@ -1,0 +1,112 @@
+using System;
+using System.Collections.ObjectModel;
+using PioLibraryCore;
+using PioLibraryCore.DataAccessLayer;
+using vPOSCoreDataAccess.ObjectLayer.Schema;
+using vPOSCoreDataAccess.ObjectLayer.Custom;
+using vPOSCoreDataAccess.DataAccessLayer.Custom;
+using vPOSCoreDataAccess.DataAccessLayer.Schema;
+
+namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
+{
+    /// <summary>
+    /// Stateless; every call creates and disposes its own cStoreDataAccess, so the adapter can be
+    /// reused and its Dispose has nothing to release.
+    /// </summary>
+    internal class cStoreAdapter : IDisposable
+    {
+
+        public void Dispose()
+        {
+        }
+
+
+        /// <summary>
+        /// The generic parameter hides the cStore type name here; any IcStore type with a
+        /// parameterless constructor is accepted.
+        /// </summary>
+        internal bool Insert<cStore>(cStore obj, IDataBase DBBase)
+            where cStore : IcStore, new()
+        {
+            bool f = false;
+
+            using (cStoreDataAccess<cStore> o = new cStoreDataAccess<cStore>())
+            {
+                // The result is taken straight from InserObject.
+                f = o.InserObject(obj, DBBase);
+            }
+
+
+            return f;
+        }
+
+
+        /// <summary>
+        /// 店舗更新
+        /// </summary>
+        internal bool Update<cStore>(cStore obj, IDataBase DBBase)
+            where cStore : IcStore,new()
+        {
+            bool f = false;
+
+            using (cStoreDataAccess<cStore> o = new cStoreDataAccess<cStore>())
+            {
+                f = o.UpdateObject(obj, DBBase);
+            }
+
+
+            return f;
+        }
+
+
+        internal bool Delete(TStint<cStoreField> Stint, IDataBase DBBase)
+        {
+            bool f = false;
+
+            // A delete works only from the condition set, so the concrete TcStore type is used for
+            // it.
+            using (cStoreDataAccess<TcStore> o = new cStoreDataAccess<TcStore>())
+            {
+                f = o.DeleteObject(Stint, DBBase);
+            }
+
+
+            return f;
+        }
+
+
+        internal cStore GetcStore<cStore>(TStint<cStoreField> Stint, IDataBase DBBase)
+            where cStore : IcStore, new()
+        {
+            // Stays default, null for reference types, unless GetObject sets it.
+            cStore f = default(cStore);
+
+            using (cStoreDataAccess<cStore> o = new cStoreDataAccess<cStore>())
+            {
+                f = o.GetObject(Stint, DBBase);
+            }
+
+
+            return f;
+        }
+
+
+        internal Collection<cStore> GetcStores<cStore>(IDataBase DBBase)
+            where cStore : IcStore, new()
+        {
+            Collection<cStore> f = null;
+
+            using (cStoreDataAccess<cStore> o = new cStoreDataAccess<cStore>())
+            {
+                // An empty condition set is passed, so this read adds no filter of its own.
+                TStint<cStoreField> Stint = new TStint<cStoreField>();
+                f = o.GetObjects(Stint, DBBase);
+            }
+
+
+            return f;
+        }
+        
+
+    }
+}
