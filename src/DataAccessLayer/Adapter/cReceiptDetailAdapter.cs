@@ -3,8 +3,6 @@ using System.Collections.ObjectModel;
 using PioLibraryCore;
 using PioLibraryCore.DataAccessLayer;
 using vPOSCoreDataAccess.ObjectLayer.Schema;
-using vPOSCoreDataAccess.ObjectLayer.Custom;
-using vPOSCoreDataAccess.DataAccessLayer.Custom;
 using vPOSCoreDataAccess.DataAccessLayer.Schema;
 
 namespace vPOSCoreDataAccess.DataAccessLayer.Adapter

@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using PioLibraryCore;
 using PioLibraryCore.DataAccessLayer;
 using PioLibraryCore.DataAccessLayer.Schema;
-using PioLibraryCore.DataAccessLayer.Schema.Extensions;
 using PioLibraryCore.Data.SqlBuilder.InteSqlBuilder;
 using vPOSCoreDataAccess.ObjectLayer.Schema;
 

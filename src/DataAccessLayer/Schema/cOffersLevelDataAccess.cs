@@ -1,5 +1,6 @@
 using PioLibraryCore.DataAccessLayer.Schema;
 using PioLibraryCore.DataAccessLayer;
+using PioLibraryCore;
 using System;
 using PioLibraryCore.Data.SqlBuilder.InteSqlBuilder;
 using vPOSCoreDataAccess.ObjectLayer.Schema;

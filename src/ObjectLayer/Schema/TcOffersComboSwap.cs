@@ -1,4 +1,3 @@
-using Pio.Data.ObjectLayer;
 namespace vPOSCoreDataAccess.ObjectLayer.Schema
 {
     /// <summary>

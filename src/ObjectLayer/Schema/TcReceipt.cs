@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Pio.Data.ObjectLayer;
 using System.Collections.ObjectModel;
 
 namespace vPOSCoreDataAccess.ObjectLayer.Schema

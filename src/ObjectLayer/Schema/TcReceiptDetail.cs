@@ -1,5 +1,4 @@
 using System;
-using Pio.Data.ObjectLayer;
 using System.Collections.ObjectModel;
 
 namespace vPOSCoreDataAccess.ObjectLayer.Schema

@@ -1,5 +1,4 @@
 using System;
-using Pio.Data.ObjectLayer;
 
 namespace vPOSCoreDataAccess.ObjectLayer.Schema
 {
