@@ -26,7 +26,7 @@ namespace vPOSCoreDataAccess.Tests
             return values;
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             File.Delete(Path);
         }

@@ -128,12 +128,12 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Schema
 			SetParameter(DBBase, cItemField.iPriceBase, DbType.Double, obj.iPriceBase != double.MinValue ? obj.iPriceBase : "" );
 			SetParameter(DBBase, cItemField.iPrice, DbType.Double, obj.iPrice != double.MinValue ? obj.iPrice : "" );
 			SetParameter(DBBase, cItemField.iPrice2, DbType.Double, obj.iPrice2 != double.MinValue ? obj.iPrice2 : "" );
-			// Prices 3 to 6 are nullable on the object. When they have no value they are written
-			// as DBNull, not as a sentinel.
-			SetParameter(DBBase, cItemField.iPrice3, DbType.Double, obj.iPrice3.HasValue ? (object) obj.iPrice3 : DBNull.Value );
-			SetParameter(DBBase, cItemField.iPrice4, DbType.Double, obj.iPrice4.HasValue ? (object) obj.iPrice4 : DBNull.Value );
-			SetParameter(DBBase, cItemField.iPrice5, DbType.Double, obj.iPrice5.HasValue ? (object) obj.iPrice5 : DBNull.Value );
-			SetParameter(DBBase, cItemField.iPrice6, DbType.Double, obj.iPrice6.HasValue ? (object) obj.iPrice6 : DBNull.Value );
+			// Prices 3 to 6 are nullable on the object. When they have no value or hold the unset
+			// marker double.MinValue they are written as DBNull, not as a sentinel.
+			SetParameter(DBBase, cItemField.iPrice3, DbType.Double, obj.iPrice3.HasValue && obj.iPrice3 != double.MinValue ? (object) obj.iPrice3 : DBNull.Value );
+			SetParameter(DBBase, cItemField.iPrice4, DbType.Double, obj.iPrice4.HasValue && obj.iPrice4 != double.MinValue ? (object) obj.iPrice4 : DBNull.Value );
+			SetParameter(DBBase, cItemField.iPrice5, DbType.Double, obj.iPrice5.HasValue && obj.iPrice5 != double.MinValue ? (object) obj.iPrice5 : DBNull.Value );
+			SetParameter(DBBase, cItemField.iPrice6, DbType.Double, obj.iPrice6.HasValue && obj.iPrice6 != double.MinValue ? (object) obj.iPrice6 : DBNull.Value );
 			SetParameter(DBBase, cItemField.iSPQ, DbType.Int32, obj.iSPQ != int.MinValue ? obj.iSPQ : "" );
 			// An unset control value (int.MinValue) is written as 0. A row read back with NULL
 			// here is therefore saved as 0.

@@ -26,8 +26,8 @@ namespace vPOSCoreDataAccess.ObjectLayer.Schema
         public Double iPrice2 { get; set; } = Double.MinValue;
 
         /// <summary>
-        /// These four prices are nullable, yet they still default to Double.MinValue, so null
-        /// appears only when a caller sets it.
+        /// These four prices are nullable and default to Double.MinValue, the unset marker, which
+        /// is saved as NULL just like null.
         /// </summary>
         public double? iPrice3 { get; set; } = Double.MinValue;
         public double? iPrice4 { get; set; } = Double.MinValue;
