@@ -1,4 +1,5 @@
 using System.Linq;
+using PioLibraryCore;
 using Xunit;
 
 namespace vPOSCoreDataAccess.Tests
@@ -19,6 +20,26 @@ namespace vPOSCoreDataAccess.Tests
             Assert.Equal("view", Query("SELECT type FROM sqlite_master WHERE name = 'cItems'").Single());
             using var reopened = new BasicDataModelAccess(Path);
             Assert.Equal("5", reopened.DataBaseVersion);
+        }
+
+        [Fact]
+        public void CheckDBSchemaUpgradesAVersion3ReceiptTableTo5()
+        {
+            var db = new TSQLite32(Path);
+            var oldReceipt = BasicDataModelAccess.CreateTableSQL.cReceipt.Substring(0, BasicDataModelAccess.CreateTableSQL.cReceipt.IndexOf("    [rCheckout]")) + "    PRIMARY KEY ([ReceiptId]));";
+            foreach (var sql in new[] { oldReceipt, "INSERT INTO cReceipt (ReceiptId, SUnitId, RUnitId, rDate, rNumber, rType, updater, updated) VALUES ('R1', 'S', 'R', '2024-01-01', '1', 1, 'u', '2024-01-01')" })
+            {
+                db.UpDateText = sql;
+                db.ExecuteNonQuery();
+            }
+            using (var access = new BasicDataModelAccess(db))
+            {
+                access.UpgradeDataBaseVersion("3");
+                access.CheckDBSchema();
+                Assert.Equal("5", access.DataBaseVersion);
+            }
+            Assert.Equal(new object[] { "rCheckout", "rCheckoutTime", "rMark", "rCancel" }, Query("SELECT name FROM pragma_table_info('cReceipt')").Skip(22));
+            Assert.Equal(new object[] { "0 0" }, Query("SELECT rMark || ' ' || rCancel FROM cReceipt"));
         }
     }
 }
