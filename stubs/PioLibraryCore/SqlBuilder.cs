@@ -10,6 +10,7 @@ namespace PioLibraryCore.Data.SqlBuilder.InteSqlBuilder
     public abstract class BaseSqlBuilder
     {
         protected readonly string TableName;
+        protected readonly List<string> DataFields = new List<string>();
         private readonly List<string> conditions = new List<string>();
 
         protected BaseSqlBuilder(string tableName)
@@ -22,21 +23,20 @@ namespace PioLibraryCore.Data.SqlBuilder.InteSqlBuilder
             conditions.Add(condition);
         }
 
+        /// <summary>Adds a column, or for a select an expression; a select with none gives *.</summary>
+        public void AddDataField(string field)
+        {
+            DataFields.Add(field);
+        }
+
         protected string WhereText => conditions.Count == 0 ? "" : " WHERE " + string.Join(" AND ", conditions);
     }
 
     public class SelectSqlBuilder : BaseSqlBuilder
     {
-        private readonly List<string> dataFields = new List<string>();
         private readonly List<string> orders = new List<string>();
 
         public SelectSqlBuilder(string tableName) : base(tableName) { }
-
-        /// <summary>Adds a column or expression to the select list; none gives *.</summary>
-        public void AddDataField(string field)
-        {
-            dataFields.Add(field);
-        }
 
         public void AddOrder(string field)
         {
@@ -45,7 +45,7 @@ namespace PioLibraryCore.Data.SqlBuilder.InteSqlBuilder
 
         public string GetSelectSqlText()
         {
-            var fields = dataFields.Count == 0 ? "*" : string.Join(", ", dataFields);
+            var fields = DataFields.Count == 0 ? "*" : string.Join(", ", DataFields);
             var order = orders.Count == 0 ? "" : " ORDER BY " + string.Join(", ", orders);
             return $"SELECT {fields} FROM [{TableName}]{WhereText}{order}";
         }
@@ -56,15 +56,9 @@ namespace PioLibraryCore.Data.SqlBuilder.InteSqlBuilder
         /// <summary>Key parameters take this prefix, apart from the data parameter of the same field.</summary>
         internal const string KeyParameterPrefix = "Key_";
 
-        private readonly List<string> dataFields = new List<string>();
         private readonly List<string> keyFields = new List<string>();
 
         public UpdateSqlBuilder(string tableName) : base(tableName) { }
-
-        public void AddDataField(string field)
-        {
-            dataFields.Add(field);
-        }
 
         public void AddKeyField(string field)
         {
@@ -73,12 +67,12 @@ namespace PioLibraryCore.Data.SqlBuilder.InteSqlBuilder
 
         public string GetInsertSqlText()
         {
-            return $"INSERT INTO [{TableName}] ([{string.Join("], [", dataFields)}]) VALUES (@{string.Join(", @", dataFields)})";
+            return $"INSERT INTO [{TableName}] ([{string.Join("], [", DataFields)}]) VALUES (@{string.Join(", @", DataFields)})";
         }
 
         public string GetUpdateSqlText()
         {
-            var sets = dataFields.ConvertAll(f => $"[{f}] = @{f}");
+            var sets = DataFields.ConvertAll(f => $"[{f}] = @{f}");
             var keys = keyFields.ConvertAll(f => $"[{f}] = @{KeyParameterPrefix}{f}");
             return $"UPDATE [{TableName}] SET {string.Join(", ", sets)} WHERE {string.Join(" AND ", keys)}";
         }
