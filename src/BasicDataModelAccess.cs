@@ -440,25 +440,25 @@ public class BasicDataModelAccess : SQLiteDataAccess, System.IDisposable
         bool Result = false;
         try
         {
-            CreateTable(CreateTableSQL.cStoreSafe);
-            CreateTable(CreateTableSQL.cItem);
-            CreateTable(CreateTableSQL.cStore);
-            CreateTable(CreateTableSQL.cUnit);
-            CreateTable(CreateTableSQL.cUnitMember);
-            CreateTable(CreateTableSQL.cReceipt);
-            CreateTable(CreateTableSQL.cReceiptDetail);
-            CreateTable(CreateTableSQL.cReceiptDetailSub);
-            CreateTable(CreateTableSQL.cItemOptional);
-            CreateTable(CreateTableSQL.cItemPoint);
-            CreateTable(CreateTableSQL.cPointUse);
-            CreateTable(CreateTableSQL.cOffersComboSwap);
-            CreateTable(CreateTableSQL.cOffersLevel);
-            CreateTable(CreateTableSQL.cOffers);
-            CreateTable(CreateTableSQL.cOffersItem);
-            CreateTable(CreateTableSQL.cOffersCombo);
-            // 建立視圖
-            CreateTable(CreateViewSQL.cItems);
-            Result = true;
+            // Result is true only when every statement ran, so a failed one keeps the version.
+            Result = CreateTable(CreateTableSQL.cStoreSafe)
+                & CreateTable(CreateTableSQL.cItem)
+                & CreateTable(CreateTableSQL.cStore)
+                & CreateTable(CreateTableSQL.cUnit)
+                & CreateTable(CreateTableSQL.cUnitMember)
+                & CreateTable(CreateTableSQL.cReceipt)
+                & CreateTable(CreateTableSQL.cReceiptDetail)
+                & CreateTable(CreateTableSQL.cReceiptDetailSub)
+                & CreateTable(CreateTableSQL.cItemOptional)
+                & CreateTable(CreateTableSQL.cItemPoint)
+                & CreateTable(CreateTableSQL.cPointUse)
+                & CreateTable(CreateTableSQL.cOffersComboSwap)
+                & CreateTable(CreateTableSQL.cOffersLevel)
+                & CreateTable(CreateTableSQL.cOffers)
+                & CreateTable(CreateTableSQL.cOffersItem)
+                & CreateTable(CreateTableSQL.cOffersCombo)
+                // 建立視圖
+                & CreateTable(CreateViewSQL.cItems);
         }
         catch (System.Exception)
         {
@@ -478,8 +478,7 @@ public class BasicDataModelAccess : SQLiteDataAccess, System.IDisposable
         bool Result = false;
         try
         {
-            CreateTable(CreateTableSQL.cUseLimit);
-            Result = true;
+            Result = CreateTable(CreateTableSQL.cUseLimit);
         }
         catch (System.Exception)
         {
@@ -494,8 +493,7 @@ public class BasicDataModelAccess : SQLiteDataAccess, System.IDisposable
         bool Result = false;
         try
         {
-            CreateTable(CreateTableSQL.GenMarkV2);
-            Result = true;
+            Result = CreateTable(CreateTableSQL.GenMarkV2);
         }
         catch (System.Exception)
         {
@@ -514,6 +512,10 @@ public class BasicDataModelAccess : SQLiteDataAccess, System.IDisposable
         {
             CreateTable(AlterColumnSQL.cReceipt_rCheckout);
             CreateTable(AlterColumnSQL.cReceipt_rCheckoutTime);
+            // An ALTER fails when its column is already there, as in a cReceipt made by step 1,
+            // so the step is done once both columns can be read; else this throws.
+            DBBase.SelectText = "SELECT rCheckout, rCheckoutTime FROM cReceipt LIMIT 0";
+            DBBase.ExecuteScalar();
             Result = true;
         }
         catch (System.Exception)
@@ -533,6 +535,10 @@ public class BasicDataModelAccess : SQLiteDataAccess, System.IDisposable
         {
             CreateTable(AlterColumnSQL.cReceipt_rMark);
             CreateTable(AlterColumnSQL.cReceipt_rCancel);
+            // An ALTER fails when its column is already there, as in a cReceipt made by step 1,
+            // so the step is done once both columns can be read; else this throws.
+            DBBase.SelectText = "SELECT rMark, rCancel FROM cReceipt LIMIT 0";
+            DBBase.ExecuteScalar();
             Result = true;
         }
         catch (System.Exception)

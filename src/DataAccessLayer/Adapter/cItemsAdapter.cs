@@ -114,11 +114,11 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
                 // to this fetch.
                 DataAccess.ResultCount = ResultCount;
                 objs = DataAccess.GetObjects(Stint, DBBase);
-                // One condition set is reused for every product in the loop, and each recursion
-                // step adds to it again.
-                TStint<vPOSCoreDataAccess.DataAccessLayer.Schema.cItemsField> ts = new TStint<vPOSCoreDataAccess.DataAccessLayer.Schema.cItemsField>();
+                // Each product gets a fresh condition set, because GetParentcItems adds an ItemId
+                // condition to whatever set it receives.
                 foreach (cItems obj in objs)
                 {
+                    TStint<vPOSCoreDataAccess.DataAccessLayer.Schema.cItemsField> ts = new TStint<vPOSCoreDataAccess.DataAccessLayer.Schema.cItemsField>();
                     GetParentcItems<cItems>(DataAccess, ts, obj, DBBase);
                 }
             }
@@ -136,7 +136,8 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
             obj.ParentItems = DataAccess.GetObject(Stint, DBBase);
             if (obj.ParentItems != null)
             {
-                GetParentcItems<cItems>(DataAccess, Stint, obj.ParentItems, DBBase);
+                // The next level gets a fresh set, so it is not held to this level's ItemId.
+                GetParentcItems<cItems>(DataAccess, new TStint<vPOSCoreDataAccess.DataAccessLayer.Schema.cItemsField>(), obj.ParentItems, DBBase);
             }
         }
 

@@ -228,10 +228,9 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Schema
 
         protected override void SetUpdateKeyParameter(IDataBase DBBase, cReceipt obj)
         {
-            // The key is bound with DBNull when ReceiptId is null, whereas the value list binds it
-            // as an empty string, so an object with a null id can be written under "" yet not
-            // matched as the update key.
-            DBBase.SetParameter(GetKeyParamName(cReceiptField.ReceiptId), DbType.String, (obj.ReceiptId == null) ? DBNull.Value : (Object)obj.ReceiptId);
+            // A null ReceiptId is bound as an empty string, as in the value list, so a row written
+            // under "" is matched as the update key.
+            DBBase.SetParameter(GetKeyParamName(cReceiptField.ReceiptId), DbType.String, obj.ReceiptId ?? "");
         }
     }
 }

@@ -100,11 +100,10 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Schema
         protected override void SetUpdateKeyParameter(IDataBase DBBase, cStoreSafe obj)
         {
 
-            // A null key is bound as DBNull, while the insert path writes a null identifier as an
-            // empty string. A row saved with a null ItemId or UnitId holds an empty string that
-            // this key value does not equal.
-            DBBase.SetParameter(GetKeyParamName(cStoreSafeField.ItemId), DbType.String, (obj.ItemId != null) ? (object)obj.ItemId : DBNull.Value);
-            DBBase.SetParameter(GetKeyParamName(cStoreSafeField.UnitId), DbType.String, (obj.UnitId != null) ? (object)obj.UnitId : DBNull.Value);
+            // A null key is bound as an empty string, as the insert path writes a null identifier,
+            // so a row saved with a null ItemId or UnitId is matched.
+            DBBase.SetParameter(GetKeyParamName(cStoreSafeField.ItemId), DbType.String, (obj.ItemId != null) ? obj.ItemId : "");
+            DBBase.SetParameter(GetKeyParamName(cStoreSafeField.UnitId), DbType.String, (obj.UnitId != null) ? obj.UnitId : "");
 
         }
     }

@@ -291,11 +291,9 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Schema
         /// </summary>
         protected override void SetUpdateKeyParameter(IDataBase DBBase, cUnit obj)
         {
-            // This key parameter sends NULL for a null UnitId, while the data parameter for the
-            // same column writes an empty string. A record saved with a null UnitId is therefore
-            // stored under "", and a later update keyed on that same null value compares the key
-            // against NULL, which in SQL matches no row.
-            DBBase.SetParameter(GetKeyParamName(cUnitField.UnitId), DbType.String, (obj.UnitId ?? DBNull.Value as object));
+            // A null UnitId is sent as an empty string, as the data parameter for the same column
+            // writes it, so a record saved with a null UnitId is matched by a later update.
+            DBBase.SetParameter(GetKeyParamName(cUnitField.UnitId), DbType.String, (obj.UnitId ?? ""));
         }
     }
     #endregion
