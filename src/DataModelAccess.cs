@@ -122,7 +122,7 @@ namespace vPOSCoreDataAccess
         {
             var cond = new TStint<cUnitMemberField>();
             cond.AddStint(cUnitMemberField.sysMemo, sysMemo);
-            using var adapter = new cUnitMemberAdapter1();
+            using var adapter = new cUnitMemberAdapter();
             return adapter.GetcUnitMembers<TcUnitMember>(cond, this.DBBase);
         }
 

@@ -11,7 +11,7 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
     /// Stateless; each call opens and disposes its own cUnitMemberDataAccess, so one instance can
     /// be reused freely.
     /// </summary>
-    internal class cUnitMemberAdapter1 : IDisposable
+    internal class cUnitMemberAdapter : IDisposable
     {
 
         public void Dispose()
