@@ -93,7 +93,7 @@ namespace vPOSCoreDataAccess
                                 {
                                     // Each optional is saved as a sub-line with quantity 1, its
                                     // base price, and zero stock and rest.
-                                    var orderMemberAdapter = new TcReceiptDetailSub()
+                                    var orderDetailSub = new TcReceiptDetailSub()
                                     {
                                         ReceiptDetailId = orderDetail.ReceiptDetailId,
                                         ItemId = item.ItemId,
@@ -103,7 +103,7 @@ namespace vPOSCoreDataAccess
                                         rdStock = 0,
                                         rdRest = 0
                                     };
-                                    IsClean &= orderDetailSubAdapter.Insert<TcReceiptDetailSub>(orderMemberAdapter, this.DBBase);
+                                    IsClean &= orderDetailSubAdapter.Insert<TcReceiptDetailSub>(orderDetailSub, this.DBBase);
                                 }
                             }
                         }
