@@ -26,17 +26,17 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
         internal bool Insert<cReceipt>(cReceipt obj, IDataBase DBBase)
             where cReceipt : IcReceipt, new()
         {
-            bool f = false;
+            bool result = false;
 
-            using (cReceiptDataAccess<cReceipt> o = new cReceiptDataAccess<cReceipt>())
+            using (cReceiptDataAccess<cReceipt> DataAccess = new cReceiptDataAccess<cReceipt>())
             {
                 // The result is whatever InserObject reports; this method adds no check or retry
                 // of its own.
-                f = o.InserObject(obj, DBBase);
+                result = DataAccess.InserObject(obj, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
@@ -46,15 +46,15 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
         internal bool Update<cReceipt>(cReceipt obj, IDataBase DBBase)
             where cReceipt : IcReceipt,new()
         {
-            bool f = false;
+            bool result = false;
 
-            using (cReceiptDataAccess<cReceipt> o = new cReceiptDataAccess<cReceipt>())
+            using (cReceiptDataAccess<cReceipt> DataAccess = new cReceiptDataAccess<cReceipt>())
             {
-                f = o.UpdateObject(obj, DBBase);
+                result = DataAccess.UpdateObject(obj, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
@@ -64,15 +64,15 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
         /// </summary>
         internal bool Delete(TStint<cReceiptField> Stint, IDataBase DBBase)
         {
-            bool f = false;
+            bool result = false;
 
-            using (cReceiptDataAccess<TcReceipt> o = new cReceiptDataAccess<TcReceipt>())
+            using (cReceiptDataAccess<TcReceipt> DataAccess = new cReceiptDataAccess<TcReceipt>())
             {
-                f = o.DeleteObject(Stint, DBBase);
+                result = DataAccess.DeleteObject(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
@@ -80,33 +80,33 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
             where cReceipt : IcReceipt, new()
         {
             // Stays at default, which is null for reference types, unless GetObject assigns it.
-            cReceipt f = default(cReceipt);
+            cReceipt result = default(cReceipt);
 
-            using (cReceiptDataAccess<cReceipt> o = new cReceiptDataAccess<cReceipt>())
+            using (cReceiptDataAccess<cReceipt> DataAccess = new cReceiptDataAccess<cReceipt>())
             {
-                f = o.GetObject(Stint, DBBase);
+                result = DataAccess.GetObject(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
         internal Collection<cReceipt> GetcReceipts<cReceipt>(IDataBase DBBase)
             where cReceipt : IcReceipt, new()
         {
-            Collection<cReceipt> f = null;
+            Collection<cReceipt> result = null;
 
-            using (cReceiptDataAccess<cReceipt> o = new cReceiptDataAccess<cReceipt>())
+            using (cReceiptDataAccess<cReceipt> DataAccess = new cReceiptDataAccess<cReceipt>())
             {
                 // An empty condition set is passed, so no filter is added here; callers cannot
                 // narrow this read.
                 TStint<cReceiptField> Stint = new TStint<cReceiptField>();
-                f = o.GetObjects(Stint, DBBase);
+                result = DataAccess.GetObjects(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
         
 

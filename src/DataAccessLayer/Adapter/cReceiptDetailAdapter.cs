@@ -26,16 +26,16 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
         internal bool Insert<cReceiptDetail>(cReceiptDetail obj, IDataBase DBBase)
             where cReceiptDetail : IcReceiptDetail, new()
         {
-            bool f = false;
+            bool result = false;
 
-            using (cReceiptDetailDataAccess<cReceiptDetail> o = new cReceiptDetailDataAccess<cReceiptDetail>())
+            using (cReceiptDetailDataAccess<cReceiptDetail> DataAccess = new cReceiptDetailDataAccess<cReceiptDetail>())
             {
                 // The returned flag comes only from InserObject; nothing else is checked here.
-                f = o.InserObject(obj, DBBase);
+                result = DataAccess.InserObject(obj, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
@@ -45,31 +45,31 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
         internal bool Update<cReceiptDetail>(cReceiptDetail obj, IDataBase DBBase)
             where cReceiptDetail : IcReceiptDetail,new()
         {
-            bool f = false;
+            bool result = false;
 
-            using (cReceiptDetailDataAccess<cReceiptDetail> o = new cReceiptDetailDataAccess<cReceiptDetail>())
+            using (cReceiptDetailDataAccess<cReceiptDetail> DataAccess = new cReceiptDetailDataAccess<cReceiptDetail>())
             {
-                f = o.UpdateObject(obj, DBBase);
+                result = DataAccess.UpdateObject(obj, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
         internal bool Delete(TStint<cReceiptDetailField> Stint, IDataBase DBBase)
         {
-            bool f = false;
+            bool result = false;
 
             // Deleting needs no row object, so the concrete TcReceiptDetail type is fixed here
             // whatever row type callers use elsewhere.
-            using (cReceiptDetailDataAccess<TcReceiptDetail> o = new cReceiptDetailDataAccess<TcReceiptDetail>())
+            using (cReceiptDetailDataAccess<TcReceiptDetail> DataAccess = new cReceiptDetailDataAccess<TcReceiptDetail>())
             {
-                f = o.DeleteObject(Stint, DBBase);
+                result = DataAccess.DeleteObject(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
@@ -77,33 +77,33 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
             where cReceiptDetail : IcReceiptDetail, new()
         {
             // Remains default, null for reference types, unless GetObject assigns a value.
-            cReceiptDetail f = default(cReceiptDetail);
+            cReceiptDetail result = default(cReceiptDetail);
 
-            using (cReceiptDetailDataAccess<cReceiptDetail> o = new cReceiptDetailDataAccess<cReceiptDetail>())
+            using (cReceiptDetailDataAccess<cReceiptDetail> DataAccess = new cReceiptDetailDataAccess<cReceiptDetail>())
             {
-                f = o.GetObject(Stint, DBBase);
+                result = DataAccess.GetObject(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
         internal Collection<cReceiptDetail> GetcReceiptDetails<cReceiptDetail>(IDataBase DBBase)
             where cReceiptDetail : IcReceiptDetail, new()
         {
-            Collection<cReceiptDetail> f = null;
+            Collection<cReceiptDetail> result = null;
 
-            using (cReceiptDetailDataAccess<cReceiptDetail> o = new cReceiptDetailDataAccess<cReceiptDetail>())
+            using (cReceiptDetailDataAccess<cReceiptDetail> DataAccess = new cReceiptDetailDataAccess<cReceiptDetail>())
             {
                 // An empty condition set adds no filter, so this read is not limited by receipt;
                 // filtering needs another route.
                 TStint<cReceiptDetailField> Stint = new TStint<cReceiptDetailField>();
-                f = o.GetObjects(Stint, DBBase);
+                result = DataAccess.GetObjects(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
         
 

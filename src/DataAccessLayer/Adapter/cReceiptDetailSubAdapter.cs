@@ -26,16 +26,16 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
         internal bool Insert<cReceiptDetailSub>(cReceiptDetailSub obj, IDataBase DBBase)
             where cReceiptDetailSub : IcReceiptDetailSub, new()
         {
-            bool f = false;
+            bool result = false;
 
-            using (cReceiptDetailSubDataAccess<cReceiptDetailSub> o = new cReceiptDetailSubDataAccess<cReceiptDetailSub>())
+            using (cReceiptDetailSubDataAccess<cReceiptDetailSub> DataAccess = new cReceiptDetailSubDataAccess<cReceiptDetailSub>())
             {
                 // The flag returned is the one from InserObject, unchanged.
-                f = o.InserObject(obj, DBBase);
+                result = DataAccess.InserObject(obj, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
@@ -45,31 +45,31 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
         internal bool Update<cReceiptDetailSub>(cReceiptDetailSub obj, IDataBase DBBase)
             where cReceiptDetailSub : IcReceiptDetailSub,new()
         {
-            bool f = false;
+            bool result = false;
 
-            using (cReceiptDetailSubDataAccess<cReceiptDetailSub> o = new cReceiptDetailSubDataAccess<cReceiptDetailSub>())
+            using (cReceiptDetailSubDataAccess<cReceiptDetailSub> DataAccess = new cReceiptDetailSubDataAccess<cReceiptDetailSub>())
             {
-                f = o.UpdateObject(obj, DBBase);
+                result = DataAccess.UpdateObject(obj, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
         internal bool Delete(TStint<cReceiptDetailSubField> Stint, IDataBase DBBase)
         {
-            bool f = false;
+            bool result = false;
 
             // Only the condition set matters for a delete, so TcReceiptDetailSub is used as the
             // row type no matter which type the caller works with.
-            using (cReceiptDetailSubDataAccess<TcReceiptDetailSub> o = new cReceiptDetailSubDataAccess<TcReceiptDetailSub>())
+            using (cReceiptDetailSubDataAccess<TcReceiptDetailSub> DataAccess = new cReceiptDetailSubDataAccess<TcReceiptDetailSub>())
             {
-                f = o.DeleteObject(Stint, DBBase);
+                result = DataAccess.DeleteObject(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
@@ -77,33 +77,33 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
             where cReceiptDetailSub : IcReceiptDetailSub, new()
         {
             // Left as default, null for reference types, unless GetObject assigns it.
-            cReceiptDetailSub f = default(cReceiptDetailSub);
+            cReceiptDetailSub result = default(cReceiptDetailSub);
 
-            using (cReceiptDetailSubDataAccess<cReceiptDetailSub> o = new cReceiptDetailSubDataAccess<cReceiptDetailSub>())
+            using (cReceiptDetailSubDataAccess<cReceiptDetailSub> DataAccess = new cReceiptDetailSubDataAccess<cReceiptDetailSub>())
             {
-                f = o.GetObject(Stint, DBBase);
+                result = DataAccess.GetObject(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
         internal Collection<cReceiptDetailSub> GetcReceiptDetailSubs<cReceiptDetailSub>(IDataBase DBBase)
             where cReceiptDetailSub : IcReceiptDetailSub, new()
         {
-            Collection<cReceiptDetailSub> f = null;
+            Collection<cReceiptDetailSub> result = null;
 
-            using (cReceiptDetailSubDataAccess<cReceiptDetailSub> o = new cReceiptDetailSubDataAccess<cReceiptDetailSub>())
+            using (cReceiptDetailSubDataAccess<cReceiptDetailSub> DataAccess = new cReceiptDetailSubDataAccess<cReceiptDetailSub>())
             {
                 // An empty condition set is sent, so this method never filters rows itself, not
                 // even by receipt detail.
                 TStint<cReceiptDetailSubField> Stint = new TStint<cReceiptDetailSubField>();
-                f = o.GetObjects(Stint, DBBase);
+                result = DataAccess.GetObjects(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
         
 

@@ -26,16 +26,16 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
         internal bool Insert<cStore>(cStore obj, IDataBase DBBase)
             where cStore : IcStore, new()
         {
-            bool f = false;
+            bool result = false;
 
-            using (cStoreDataAccess<cStore> o = new cStoreDataAccess<cStore>())
+            using (cStoreDataAccess<cStore> DataAccess = new cStoreDataAccess<cStore>())
             {
                 // The result is taken straight from InserObject.
-                f = o.InserObject(obj, DBBase);
+                result = DataAccess.InserObject(obj, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
@@ -45,31 +45,31 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
         internal bool Update<cStore>(cStore obj, IDataBase DBBase)
             where cStore : IcStore,new()
         {
-            bool f = false;
+            bool result = false;
 
-            using (cStoreDataAccess<cStore> o = new cStoreDataAccess<cStore>())
+            using (cStoreDataAccess<cStore> DataAccess = new cStoreDataAccess<cStore>())
             {
-                f = o.UpdateObject(obj, DBBase);
+                result = DataAccess.UpdateObject(obj, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
         internal bool Delete(TStint<cStoreField> Stint, IDataBase DBBase)
         {
-            bool f = false;
+            bool result = false;
 
             // A delete works only from the condition set, so the concrete TcStore type is used for
             // it.
-            using (cStoreDataAccess<TcStore> o = new cStoreDataAccess<TcStore>())
+            using (cStoreDataAccess<TcStore> DataAccess = new cStoreDataAccess<TcStore>())
             {
-                f = o.DeleteObject(Stint, DBBase);
+                result = DataAccess.DeleteObject(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
@@ -77,32 +77,32 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
             where cStore : IcStore, new()
         {
             // Stays default, null for reference types, unless GetObject sets it.
-            cStore f = default(cStore);
+            cStore result = default(cStore);
 
-            using (cStoreDataAccess<cStore> o = new cStoreDataAccess<cStore>())
+            using (cStoreDataAccess<cStore> DataAccess = new cStoreDataAccess<cStore>())
             {
-                f = o.GetObject(Stint, DBBase);
+                result = DataAccess.GetObject(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
         internal Collection<cStore> GetcStores<cStore>(IDataBase DBBase)
             where cStore : IcStore, new()
         {
-            Collection<cStore> f = null;
+            Collection<cStore> result = null;
 
-            using (cStoreDataAccess<cStore> o = new cStoreDataAccess<cStore>())
+            using (cStoreDataAccess<cStore> DataAccess = new cStoreDataAccess<cStore>())
             {
                 // An empty condition set is passed, so this read adds no filter of its own.
                 TStint<cStoreField> Stint = new TStint<cStoreField>();
-                f = o.GetObjects(Stint, DBBase);
+                result = DataAccess.GetObjects(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
         
 

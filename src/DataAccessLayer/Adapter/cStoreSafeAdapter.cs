@@ -26,46 +26,46 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
         internal bool Insert<cStoreSafe>(cStoreSafe obj, IDataBase DBBase)
             where cStoreSafe : IcStoreSafe, new()
         {
-            bool f = false;
+            bool result = false;
 
-            using (cStoreSafeDataAccess<cStoreSafe> o = new cStoreSafeDataAccess<cStoreSafe>())
+            using (cStoreSafeDataAccess<cStoreSafe> DataAccess = new cStoreSafeDataAccess<cStoreSafe>())
             {
                 // Returns exactly what InserObject reports.
-                f = o.InserObject(obj, DBBase);
+                result = DataAccess.InserObject(obj, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
         internal bool Update<cStoreSafe>(cStoreSafe obj, IDataBase DBBase)
             where cStoreSafe : IcStoreSafe,new()
         {
-            bool f = false;
+            bool result = false;
 
-            using (cStoreSafeDataAccess<cStoreSafe> o = new cStoreSafeDataAccess<cStoreSafe>())
+            using (cStoreSafeDataAccess<cStoreSafe> DataAccess = new cStoreSafeDataAccess<cStoreSafe>())
             {
-                f = o.UpdateObject(obj, DBBase);
+                result = DataAccess.UpdateObject(obj, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
         internal bool Delete(TStint<cStoreSafeField> Stint, IDataBase DBBase)
         {
-            bool f = false;
+            bool result = false;
 
             // No row object is needed for a delete, so TcStoreSafe is fixed as the row type here.
-            using (cStoreSafeDataAccess<TcStoreSafe> o = new cStoreSafeDataAccess<TcStoreSafe>())
+            using (cStoreSafeDataAccess<TcStoreSafe> DataAccess = new cStoreSafeDataAccess<TcStoreSafe>())
             {
-                f = o.DeleteObject(Stint, DBBase);
+                result = DataAccess.DeleteObject(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
@@ -73,32 +73,32 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
             where cStoreSafe : IcStoreSafe, new()
         {
             // Left as default, null for reference types, unless GetObject assigns it.
-            cStoreSafe f = default(cStoreSafe);
+            cStoreSafe result = default(cStoreSafe);
 
-            using (cStoreSafeDataAccess<cStoreSafe> o = new cStoreSafeDataAccess<cStoreSafe>())
+            using (cStoreSafeDataAccess<cStoreSafe> DataAccess = new cStoreSafeDataAccess<cStoreSafe>())
             {
-                f = o.GetObject(Stint, DBBase);
+                result = DataAccess.GetObject(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
         internal Collection<cStoreSafe> GetcStoreSafes<cStoreSafe>(IDataBase DBBase)
             where cStoreSafe : IcStoreSafe, new()
         {
-            Collection<cStoreSafe> f = null;
+            Collection<cStoreSafe> result = null;
 
-            using (cStoreSafeDataAccess<cStoreSafe> o = new cStoreSafeDataAccess<cStoreSafe>())
+            using (cStoreSafeDataAccess<cStoreSafe> DataAccess = new cStoreSafeDataAccess<cStoreSafe>())
             {
                 // An empty condition set means this method adds no filter, not even by store.
                 TStint<cStoreSafeField> Stint = new TStint<cStoreSafeField>();
-                f = o.GetObjects(Stint, DBBase);
+                result = DataAccess.GetObjects(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
         
 

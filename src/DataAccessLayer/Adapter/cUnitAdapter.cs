@@ -26,16 +26,16 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
         internal bool Insert<cUnit>(cUnit obj, IDataBase DBBase)
             where cUnit : IcUnit, new()
         {
-            bool f = false;
+            bool result = false;
 
-            using (cUnitDataAccess<cUnit> o = new cUnitDataAccess<cUnit>())
+            using (cUnitDataAccess<cUnit> DataAccess = new cUnitDataAccess<cUnit>())
             {
                 // The result comes only from InserObject.
-                f = o.InserObject(obj, DBBase);
+                result = DataAccess.InserObject(obj, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
@@ -45,30 +45,30 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
         internal bool Update<cUnit>(cUnit obj, IDataBase DBBase)
             where cUnit : IcUnit,new()
         {
-            bool f = false;
+            bool result = false;
 
-            using (cUnitDataAccess<cUnit> o = new cUnitDataAccess<cUnit>())
+            using (cUnitDataAccess<cUnit> DataAccess = new cUnitDataAccess<cUnit>())
             {
-                f = o.UpdateObject(obj, DBBase);
+                result = DataAccess.UpdateObject(obj, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
         internal bool Delete(TStint<cUnitField> Stint, IDataBase DBBase)
         {
-            bool f = false;
+            bool result = false;
 
             // The delete depends on the condition set alone, so the concrete TcUnit type is used.
-            using (cUnitDataAccess<TcUnit> o = new cUnitDataAccess<TcUnit>())
+            using (cUnitDataAccess<TcUnit> DataAccess = new cUnitDataAccess<TcUnit>())
             {
-                f = o.DeleteObject(Stint, DBBase);
+                result = DataAccess.DeleteObject(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
@@ -76,32 +76,32 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
             where cUnit : IcUnit, new()
         {
             // Remains default, null for reference types, unless GetObject assigns it.
-            cUnit f = default(cUnit);
+            cUnit result = default(cUnit);
 
-            using (cUnitDataAccess<cUnit> o = new cUnitDataAccess<cUnit>())
+            using (cUnitDataAccess<cUnit> DataAccess = new cUnitDataAccess<cUnit>())
             {
-                f = o.GetObject(Stint, DBBase);
+                result = DataAccess.GetObject(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
         internal Collection<cUnit> GetcUnits<cUnit>(IDataBase DBBase)
             where cUnit : IcUnit, new()
         {
-            Collection<cUnit> f = null;
+            Collection<cUnit> result = null;
 
-            using (cUnitDataAccess<cUnit> o = new cUnitDataAccess<cUnit>())
+            using (cUnitDataAccess<cUnit> DataAccess = new cUnitDataAccess<cUnit>())
             {
                 // An empty condition set is passed, so no filter is added here.
                 TStint<cUnitField> Stint = new TStint<cUnitField>();
-                f = o.GetObjects(Stint, DBBase);
+                result = DataAccess.GetObjects(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 

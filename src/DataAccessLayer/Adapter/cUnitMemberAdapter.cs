@@ -26,46 +26,46 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
         internal bool Insert<cUnitMember>(cUnitMember obj, IDataBase DBBase)
             where cUnitMember : IcUnitMember, new()
         {
-            bool f = false;
+            bool result = false;
 
-            using (cUnitMemberDataAccess<cUnitMember> o = new cUnitMemberDataAccess<cUnitMember>())
+            using (cUnitMemberDataAccess<cUnitMember> DataAccess = new cUnitMemberDataAccess<cUnitMember>())
             {
-                f = o.InserObject(obj, DBBase);
+                result = DataAccess.InserObject(obj, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
         internal bool Update<cUnitMember>(cUnitMember obj, IDataBase DBBase)
             where cUnitMember : IcUnitMember,new()
         {
-            bool f = false;
+            bool result = false;
 
-            using (cUnitMemberDataAccess<cUnitMember> o = new cUnitMemberDataAccess<cUnitMember>())
+            using (cUnitMemberDataAccess<cUnitMember> DataAccess = new cUnitMemberDataAccess<cUnitMember>())
             {
-                f = o.UpdateObject(obj, DBBase);
+                result = DataAccess.UpdateObject(obj, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
         internal bool Delete(TStint<cUnitMemberField> Stint, IDataBase DBBase)
         {
-            bool f = false;
+            bool result = false;
 
             // Only the condition set is used for a delete, so TcUnitMember is fixed as the row
             // type.
-            using (cUnitMemberDataAccess<TcUnitMember> o = new cUnitMemberDataAccess<TcUnitMember>())
+            using (cUnitMemberDataAccess<TcUnitMember> DataAccess = new cUnitMemberDataAccess<TcUnitMember>())
             {
-                f = o.DeleteObject(Stint, DBBase);
+                result = DataAccess.DeleteObject(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
@@ -73,15 +73,15 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
             where cUnitMember : IcUnitMember, new()
         {
             // Stays default, null for reference types, unless GetObject sets it.
-            cUnitMember f = default(cUnitMember);
+            cUnitMember result = default(cUnitMember);
 
-            using (cUnitMemberDataAccess<cUnitMember> o = new cUnitMemberDataAccess<cUnitMember>())
+            using (cUnitMemberDataAccess<cUnitMember> DataAccess = new cUnitMemberDataAccess<cUnitMember>())
             {
-                f = o.GetObject(Stint, DBBase);
+                result = DataAccess.GetObject(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
@@ -92,15 +92,15 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Adapter
         internal Collection<cUnitMember> GetcUnitMembers<cUnitMember>(TStint<cUnitMemberField> Stint, IDataBase DBBase)
             where cUnitMember : IcUnitMember, new()
         {
-            Collection<cUnitMember> f = null;
+            Collection<cUnitMember> result = null;
 
-            using (cUnitMemberDataAccess<cUnitMember> o = new cUnitMemberDataAccess<cUnitMember>())
+            using (cUnitMemberDataAccess<cUnitMember> DataAccess = new cUnitMemberDataAccess<cUnitMember>())
             {
-                f = o.GetObjects(Stint, DBBase);
+                result = DataAccess.GetObjects(Stint, DBBase);
             }
 
 
-            return f;
+            return result;
         }
 
 
