@@ -116,15 +116,15 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Schema
 			SetParameter(DBBase, cItemField.OrgId, DbType.String, obj.OrgId != null ? obj.OrgId : "" );
 			SetParameter(DBBase, cItemField.ParentId, DbType.String, obj.ParentId != null ? obj.ParentId : "" );
 			SetParameter(DBBase, cItemField.iNumber, DbType.String, obj.iNumber != null ? obj.iNumber : "" );
-			SetParameter(DBBase, cItemField.iModel, DbType.String, obj.iModel != null ? (object) obj.iModel : (object) DBNull.Value);
-			SetParameter(DBBase, cItemField.iPNCode, DbType.String, obj.iPNCode != null ? (object) obj.iPNCode : (object) DBNull.Value);
-			SetParameter(DBBase, cItemField.iBarcode, DbType.String, obj.iBarcode != null ? (object) obj.iBarcode : (object) DBNull.Value);
+			SetParameter(DBBase, cItemField.iModel, DbType.String, obj.iModel != null ? (object) obj.iModel : DBNull.Value);
+			SetParameter(DBBase, cItemField.iPNCode, DbType.String, obj.iPNCode != null ? (object) obj.iPNCode : DBNull.Value);
+			SetParameter(DBBase, cItemField.iBarcode, DbType.String, obj.iBarcode != null ? (object) obj.iBarcode : DBNull.Value);
 			SetParameter(DBBase, cItemField.iName, DbType.String, obj.iName != null ? obj.iName : "" );
-			SetParameter(DBBase, cItemField.iName2, DbType.String, obj.iName2 != null ? (object) obj.iName2 : (object) DBNull.Value);
-			SetParameter(DBBase, cItemField.iBrandID, DbType.String, obj.iBrandID != null ? (object) obj.iBrandID : (object) DBNull.Value);
-			SetParameter(DBBase, cItemField.iBrand, DbType.String, obj.iBrand != null ? (object) obj.iBrand : (object) DBNull.Value);
+			SetParameter(DBBase, cItemField.iName2, DbType.String, obj.iName2 != null ? (object) obj.iName2 : DBNull.Value);
+			SetParameter(DBBase, cItemField.iBrandID, DbType.String, obj.iBrandID != null ? (object) obj.iBrandID : DBNull.Value);
+			SetParameter(DBBase, cItemField.iBrand, DbType.String, obj.iBrand != null ? (object) obj.iBrand : DBNull.Value);
 			SetParameter(DBBase, cItemField.iSort, DbType.Int32, obj.iSort != int.MinValue ? obj.iSort : "" );
-			SetParameter(DBBase, cItemField.iUnit, DbType.String, obj.iUnit != null ? (object) obj.iUnit : (object) DBNull.Value);
+			SetParameter(DBBase, cItemField.iUnit, DbType.String, obj.iUnit != null ? (object) obj.iUnit : DBNull.Value);
 			SetParameter(DBBase, cItemField.iPriceBase, DbType.Double, obj.iPriceBase != double.MinValue ? obj.iPriceBase : "" );
 			SetParameter(DBBase, cItemField.iPrice, DbType.Double, obj.iPrice != double.MinValue ? obj.iPrice : "" );
 			SetParameter(DBBase, cItemField.iPrice2, DbType.Double, obj.iPrice2 != double.MinValue ? obj.iPrice2 : "" );
@@ -143,8 +143,8 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Schema
 			// value.
 			SetParameter(DBBase, cItemField.iDel, DbType.Boolean, obj.iDel == true ? obj.iDel : 0 );
 			SetParameter(DBBase, cItemField.iNoImport, DbType.Boolean, obj.iNoImport == true ? obj.iNoImport : 0 );
-			SetParameter(DBBase, cItemField.iMemo, DbType.String, obj.iMemo != null ? (object) obj.iMemo : (object) DBNull.Value);
-			SetParameter(DBBase, cItemField.sysMemo, DbType.String, obj.sysMemo != null ? (object) obj.sysMemo : (object) DBNull.Value);
+			SetParameter(DBBase, cItemField.iMemo, DbType.String, obj.iMemo != null ? (object) obj.iMemo : DBNull.Value);
+			SetParameter(DBBase, cItemField.sysMemo, DbType.String, obj.sysMemo != null ? (object) obj.sysMemo : DBNull.Value);
 			SetParameter(DBBase, cItemField.updater, DbType.String, obj.updater != null ? obj.updater : "" );
 			SetParameter(DBBase, cItemField.updated, DbType.DateTime, obj.updated != DateTime.MinValue ? obj.updated : "" );
 		}
@@ -248,7 +248,7 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Schema
 		/// </summary>
 		protected override void SetUpdateKeyParameter(IDataBase DBBase, cItem obj)
 		{
-			DBBase.SetParameter(GetKeyParamName<cItemField>( cItemField.ItemId ) , DbType.String , obj.ItemId != null ? (object) obj.ItemId : (object) DBNull.Value );
+			DBBase.SetParameter(GetKeyParamName<cItemField>( cItemField.ItemId ) , DbType.String , obj.ItemId != null ? (object) obj.ItemId : DBNull.Value );
 		}
 
 		#endregion //Override Methods

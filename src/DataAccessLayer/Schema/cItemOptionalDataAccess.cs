@@ -89,8 +89,8 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Schema
 		/// </summary>
 		protected override void SetUpdateKeyParameter(IDataBase DBBase, cItemOptional obj)
 		{
-			DBBase.SetParameter(GetKeyParamName<cItemOptionalField>( cItemOptionalField.ItemId ) , DbType.String , obj.ItemId != null ? (object) obj.ItemId : (object) DBNull.Value );
-			DBBase.SetParameter(GetKeyParamName<cItemOptionalField>( cItemOptionalField.OptionalId ) , DbType.String , obj.OptionalId != null ? (object) obj.OptionalId : (object) DBNull.Value );
+			DBBase.SetParameter(GetKeyParamName<cItemOptionalField>( cItemOptionalField.ItemId ) , DbType.String , obj.ItemId != null ? (object) obj.ItemId : DBNull.Value );
+			DBBase.SetParameter(GetKeyParamName<cItemOptionalField>( cItemOptionalField.OptionalId ) , DbType.String , obj.OptionalId != null ? (object) obj.OptionalId : DBNull.Value );
 		}
 
 		#endregion //Override Methods

@@ -51,7 +51,7 @@ namespace vPOSCoreDataAccess.DataAccessLayer.Schema
             SetParameter(DBBase, cStoreSafeField.SafeQuantity, DbType.Double, (obj.SafeQuantity != double.MinValue) ? (object)obj.SafeQuantity : "", StintType.Unknown);
             // A true flag is sent as the boolean value, and false is sent as the integer 0, so
             // both states produce a non-null value.
-            SetParameter(DBBase, cStoreSafeField.ssNoImport, DbType.Boolean, (obj.ssNoImport) ? (object)obj.ssNoImport : (object)0, StintType.Unknown);
+            SetParameter(DBBase, cStoreSafeField.ssNoImport, DbType.Boolean, (obj.ssNoImport) ? (object)obj.ssNoImport : 0, StintType.Unknown);
             // A null memo is stored as DBNull, while null identifiers above become empty strings.
             SetParameter(DBBase, cStoreSafeField.sysMemo, DbType.String, (obj.sysMemo != null) ? (object)obj.sysMemo : DBNull.Value, StintType.Unknown);
 
